@@ -39,6 +39,7 @@ namespace TempSUp
             // 
             // SupTemp
             // 
+            this.SupTemp.Enabled = false;
             this.SupTemp.Location = new System.Drawing.Point(78, 60);
             this.SupTemp.Name = "SupTemp";
             this.SupTemp.Size = new System.Drawing.Size(75, 23);

@@ -27,9 +27,7 @@ namespace TempSUp
                 string tempFolderPath = Path.GetTempPath();
                 DirectoryInfo tempDirInfo = new DirectoryInfo(tempFolderPath);
 
-                // A constructor never returns null, so this branch always runs and the error
-                // message below is never shown.
-                if (tempDirInfo != null)
+                if (tempDirInfo.Exists)
                 {
                     // Files are deleted first, then subfolders recursively; each item has its own
                     // try so one locked entry does not stop the rest.
