@@ -6,7 +6,6 @@ using System.Media;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using TempSUp;
 using Xunit;
 
 namespace TempSUp.Tests
