@@ -13,11 +13,13 @@ namespace TempSUp
         /// <param name="disposing">true si les ressources managées doivent être supprimées ; sinon, false.</param>
         protected override void Dispose(bool disposing)
         {
-            // Only designer components are released here; the sound player field is disposed by
-            // StopMusic alone.
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && SongOnOff.Checked)
+            {
+                StopMusic();
             }
             base.Dispose(disposing);
         }

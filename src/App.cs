@@ -29,6 +29,8 @@ namespace TempSUp
 
                 if (tempDirInfo.Exists)
                 {
+                    bool toutSupprime = true;
+
                     // Files are deleted first, then subfolders recursively; each item has its own
                     // try so one locked entry does not stop the rest.
                     foreach (FileInfo file in tempDirInfo.GetFiles())
@@ -42,10 +44,12 @@ namespace TempSUp
                             // Console output is not visible in a Windows Forms app unless a
                             // console is attached, so these logs are easy to miss.
                             Console.WriteLine("Une erreur s'est produite lors de la suppression du fichier " + file.Name + " : " + ex.Message);
+                            toutSupprime = false;
                         }
                         catch (UnauthorizedAccessException uaex)
                         {
                             Console.WriteLine("Le fichier " + file.Name + " est verrouillé ou nécessite des privilèges d'administrateur pour être supprimé : " + uaex.Message);
+                            toutSupprime = false;
                         }
                     }
 
@@ -60,16 +64,23 @@ namespace TempSUp
                         catch (IOException ex)
                         {
                             Console.WriteLine("Une erreur s'est produite lors de la suppression du dossier " + subDir.Name + " : " + ex.Message);
+                            toutSupprime = false;
                         }
                         catch (UnauthorizedAccessException uaex)
                         {
                             Console.WriteLine("Le dossier " + subDir.Name + " est verrouillé ou nécessite des privilèges d'administrateur pour être supprimé : " + uaex.Message);
+                            toutSupprime = false;
                         }
                     }
 
-                    // Shown even when some items were skipped, so "emptied" means the run
-                    // finished, not that the folder is empty.
-                    MessageBox.Show("Le dossier " + tempFolderPath + " a été vidé.", "Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (toutSupprime)
+                    {
+                        MessageBox.Show("Le dossier " + tempFolderPath + " a été vidé.", "Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    else
+                    {
+                        MessageBox.Show("Le dossier " + tempFolderPath + " n'a pas pu être entièrement vidé : des éléments sont verrouillés ou protégés.", "Attention", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
                 }
                 else
                 {
@@ -91,6 +102,11 @@ namespace TempSUp
         private void PlayMusic(string path)
         {
             player = new System.Media.SoundPlayer(path);
+            if (!File.Exists(path))
+            {
+                MessageBox.Show("Le fichier audio " + path + " est introuvable.", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             player.PlayLooping(); // Lecture en boucle
         }
 

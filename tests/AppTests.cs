@@ -34,9 +34,9 @@ namespace TempSUp.Tests
         }
 
         /// <summary>
-        /// Clique sur le bouton ; un Timer note puis ferme chaque boîte ouverte par le clic.
+        /// Fait l'action ; un Timer note puis ferme chaque boîte qu'elle ouvre.
         /// </summary>
-        private static List<string> ClickAndCloseBoxes(App app, string button)
+        private static List<string> CloseBoxesDuring(App app, Action action)
         {
             List<string> captions = new List<string>();
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
@@ -54,7 +54,7 @@ namespace TempSUp.Tests
                     }
                 };
                 timer.Start();
-                ((Button)app.Controls[button]).PerformClick();
+                action();
                 timer.Stop();
             }
             return captions;
@@ -70,7 +70,7 @@ namespace TempSUp.Tests
             using (App app = OpenApp())
             {
                 Tick(app, true);
-                List<string> captions = ClickAndCloseBoxes(app, "SupTemp");
+                List<string> captions = CloseBoxesDuring(app, ((Button)app.Controls["SupTemp"]).PerformClick);
                 Assert.Empty(Directory.GetFileSystemEntries(temp));
                 Assert.Equal(new[] { "Confirmation" }, captions);
             }
@@ -86,7 +86,7 @@ namespace TempSUp.Tests
                 Directory.Delete(temp, true);
                 try
                 {
-                    Assert.Equal(new[] { "Erreur" }, ClickAndCloseBoxes(app, "SupTemp"));
+                    Assert.Equal(new[] { "Erreur" }, CloseBoxesDuring(app, ((Button)app.Controls["SupTemp"]).PerformClick));
                 }
                 finally
                 {
@@ -124,6 +124,26 @@ namespace TempSUp.Tests
                 }
                 Assert.True(player.IsLoadCompleted);
                 songOnOff.Checked = false;
+            }
+        }
+
+        [Fact]
+        public void Musique_ShowsErrorWhenTheFileIsMissing()
+        {
+            string original = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(SafeTempPath(), "sans_musique")).FullName;
+            try
+            {
+                using (App app = OpenApp())
+                {
+                    CheckBox songOnOff = (CheckBox)app.Controls["SongOnOff"];
+                    Assert.Equal(new[] { "Erreur" }, CloseBoxesDuring(app, () => songOnOff.Checked = true));
+                    songOnOff.Checked = false;
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = original;
             }
         }
 
