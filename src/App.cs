@@ -11,7 +11,7 @@ namespace TempSUp
         /// Holds the looping player between toggles so StopMusic can stop the same instance that
         /// PlayMusic started.
         /// </summary>
-        private System.Media.SoundPlayer player;
+        private SoundPlayer player;
         
         public App()
         {
@@ -101,7 +101,7 @@ namespace TempSUp
         
         private void PlayMusic(string path)
         {
-            player = new System.Media.SoundPlayer(path);
+            player = new SoundPlayer(path);
             if (!File.Exists(path))
             {
                 MessageBox.Show("Le fichier audio " + path + " est introuvable.", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
